@@ -1,0 +1,5 @@
+namespace CringePlugins.Abstractions;
+
+public interface IPluginContext
+{
+}

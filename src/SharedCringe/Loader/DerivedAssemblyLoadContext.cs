@@ -1,0 +1,7 @@
+using System.Runtime.Loader;
+
+namespace SharedCringe.Loader;
+
+public class DerivedAssemblyLoadContext : AssemblyLoadContext
+{
+}
