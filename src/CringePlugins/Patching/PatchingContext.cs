@@ -1,4 +1,3 @@
-using CringePlugins.Utils;
 using dnlib.DotNet;
 using dnlib.DotNet.Writer;
 using SharedCringe.Loader;
